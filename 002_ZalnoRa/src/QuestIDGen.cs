@@ -1,0 +1,191 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Collections.Generic;
+using System.Threading;
+using ZeedServer;
+
+namespace ZalnoRa
+{
+	public class QuestIDGen 
+	{
+		HttpSessionHelper http;
+		static int PAGES_MAX = 134;
+		String URLPrefix;
+		int page;
+		String questIDList;
+		Dictionary<String, String> questIDDict;
+		string[] URLSources;
+		
+		public QuestIDGen()
+		{ 
+			
+			questIDDict = GetquestIDDict();
+			
+			http = new HttpSessionHelper();
+			page = 1;
+			URLSources = File.ReadAllLines("questsources.txt");//questsources.txt định nghĩa tất cả URL raw cần xử lý
+			
+			
+			questIDList = GetQuestIDList();
+			
+			List<int> keys = new List<int>();
+			foreach (var kvp in questIDDict)
+			{
+			    keys.Add(int.Parse(kvp.Key));
+			}//end foreach
+			
+			keys.Sort();
+			
+			StringBuilder sb = new StringBuilder();
+			
+			for(int i = 0; i < questIDDict.Count; i++) {
+				sb.Append(keys[i].ToString() + "[]" + questIDDict[keys[i].ToString()] + "\r\n");
+			}//end for
+			
+			File.WriteAllText("wowquests-sorted.txt",sb.ToString());
+		}
+		
+		private Dictionary<string, string> GetquestIDDict()
+		{
+			//Dictionary định nghĩa ID nhiệm vụ và tên nhiệm vụ - id key, name val
+			Dictionary<string, string> questIDDict = new Dictionary<string, string>();
+			
+			//load cac cap ten-id tu file "wowquests-sorted.txt" co san
+			string[] lines = File.ReadAllLines("wowquests-sorted.txt");
+			string line, key, value;
+			foreach(string str in lines)
+			{
+				line = str;
+				key = line.Substring(0,line.IndexOf("[]"));
+				value = line.Substring(line.IndexOf("[]")+2);
+				
+				questIDDict.Add(key, value);//Đưa ID, name vào dictionary sau khi parse
+			}//end foreach
+		
+			
+			
+			return questIDDict;
+		}//end GetquestIDDict
+		
+		
+		private string GetQuestIDList()
+		{
+			for (int sourceIndex = 0; sourceIndex < URLSources.Length ; sourceIndex++) {
+				
+				ProcessPage(sourceIndex);
+				Thread.Sleep(1000);
+			}
+			
+	        StringBuilder sb = new StringBuilder();
+            
+			foreach (KeyValuePair<string, string> kvp in questIDDict)
+			{
+					string key = kvp.Key;
+				    string val = kvp.Value;
+				    
+				    string line = key + "[]" + val + "\n";
+				    
+				    sb.Append(line);
+			    
+			}//end foreach
+			
+			
+			return sb.ToString();
+		}//end GetQuestIDList
+		
+		
+		private void ProcessPage(int pageNum) {
+			string rawPage = GetPage(URLSources[pageNum]);
+			
+			string parsedPage = ParsePage(rawPage);
+		}
+		
+		private string GetPage(string URL) {
+			http.GetPage(URL);
+			return http.CurrentPage;
+		}
+		
+		private string ParsePage(string rawPage)
+		{
+			List<string> nameList = new List<string>();
+			List<string> IDList = new List<string>();
+			
+			//xoa bo header
+			String beginStr = "({template: 'quest', id: 'quests', data:";
+			int pivot = rawPage.IndexOf(beginStr) + beginStr.Length;
+			
+			//xoa bo footer
+			String endStr = "//]]></script>";
+			int hiddenColsPos = rawPage.IndexOf(endStr,pivot);
+			
+			string rawData = rawPage.Substring(pivot, hiddenColsPos - pivot);
+			
+			//-> khong parse duoc link -> da sua bang lenh co str nhu sau
+			rawData = rawData.Replace("a href=","");//remove all windowshtml style tag
+			
+			
+			//lay ten nhiem vu
+			String nameDelim1 = "name:'";
+			String nameDelim2 = "',";
+			
+			int questCount = NumOfOccurences(rawData,nameDelim1);
+			
+			int searchPivot = 0;
+			int i = 0;
+			
+			
+			for (; i < questCount; i++) {
+				String parsedStr = GetStringBetween(rawData,nameDelim1,nameDelim2,searchPivot,out searchPivot);
+				parsedStr = parsedStr.Replace("&amp;#39;","'");
+				parsedStr = parsedStr.Replace("\\","");
+				nameList.Add(parsedStr);
+				searchPivot++;
+			}//loop name
+			
+			//Lay ma questid
+			String idDelim1 = "{id:";
+			String idDelim2 = ",";
+			
+			searchPivot = 0;
+			i = 0;
+			
+			for (; i < questCount; i++) {
+				String parsedStr = GetStringBetween(rawData,idDelim1,idDelim2,searchPivot,out searchPivot);
+				IDList.Add(parsedStr);
+				searchPivot++;
+			}//loop id
+			
+			
+			//Dua id-name vao dictionary
+			for (i = 0; i < questCount; i++) {
+				string val;
+				if (!questIDDict.TryGetValue(IDList[i], out val))
+				    questIDDict.Add(IDList[i], nameList[i]);
+			}//loop id
+			
+			return "";
+		}//end ParsePage
+		
+		private string GetStringBetween(string mainStr, string beginDelimiter, string endDelimiter, int beginIndex, out int indexOfString) {
+			//(mainStr mc xet, String cau truc dau string tra ket qua, string cuoi string tra ket qua, vi tri bat dau tra ve ket qua tim kiem, vi tri cua string xuat hien dau tien de biet tra 1 ket qua hay nhieu (de bat dau autoincrement))
+			
+			int beginPos = indexOfString = mainStr.IndexOf(beginDelimiter, beginIndex) + beginDelimiter.Length;
+			int endPos = mainStr.IndexOf(endDelimiter, beginPos);
+			
+			return mainStr.Substring(beginPos, endPos - beginPos);
+		}
+		
+		private int NumOfOccurences(string mainStr, string subStr) {
+			int index = 0;
+			int count = 0;
+			while (index >= 0) {
+				index = mainStr.IndexOf(subStr,index);
+				if (index >= 0) { index++; count++; }
+			}
+			return count;
+		}		
+		
+	}//end class QuestIDGen
+	
+}
