@@ -40,7 +40,7 @@ namespace WowTourGuideGenerator
         /// </summary>
         public void Export(string path)
         {
-            int lastBackslashIndex = path.LastIndexOf("\\");
+            int lastBackslashIndex = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             string directoryOnlyPath = path.Substring(lastBackslashIndex + 1);
             StringBuilder tocFile = new StringBuilder();
             

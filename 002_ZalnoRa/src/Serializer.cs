@@ -28,12 +28,14 @@ namespace ZalnoRa
 			
 			Stream fs = File.Open(filename, FileMode.Open);
 			
-			BinaryFormatter bf = new BinaryFormatter();
-			bf.Binder = new ProjectBinder();
-			
-			objectInFile = (WowTourGuideGenerator.TourGuideProject)bf.Deserialize(fs);
-
-			fs.Close();
+			try {
+				BinaryFormatter bf = new BinaryFormatter();
+				bf.Binder = new ProjectBinder();
+				
+				objectInFile = (WowTourGuideGenerator.TourGuideProject)bf.Deserialize(fs);
+			} finally {
+				fs.Close();
+			}
 			
 			return objectInFile;
 		}
