@@ -71,6 +71,9 @@ namespace ZalnoRa.Tests
 			Assert.Equal(names, project.Guides.Select(guide => guide.GuideDescription).ToArray());
 			Assert.Equal(Enumerable.Range(0, names.Length), project.Guides.Select(guide => guide.GuideIndex));
 			Assert.Equal(names.Skip(1).Concat(new[] { "" }), project.Guides.Select(guide => guide.NextGuide));
+			Assert.Equal(names.Select((name, i) => "TourGuide:RegisterGuide(\"00" + i + " - " + name + "\", "
+			                          + (i + 1 < names.Length ? "\"00" + (i + 1) + " - " + names[i + 1] + "\"" : "nil")),
+			             project.Guides.Select(guide => guide.GuideText.Substring(0, guide.GuideText.IndexOf(", \"Alliance"))));
 		}
 		
 		[Fact]
@@ -95,6 +98,9 @@ namespace ZalnoRa.Tests
 			AssertChain(project, "C", "A", "B");
 			project.MoveGuideUp();
 			AssertChain(project, "C", "A", "B");
+			project.SelectedGuide = project.Guides[2];
+			project.MoveGuideUp();
+			AssertChain(project, "C", "B", "A");
 		}
 		
 		[Fact]

@@ -280,6 +280,10 @@ namespace ZalnoRa.Tests
 			Exception refused = Assert.Throws<SerializationException>(() => new Serializer().DeSerializeObject(foreignFile));
 			Assert.Equal("Type not allowed in project file: " + typeof(Foreign).FullName, refused.Message);
 			Assert.Equal(1, CloseMessageBoxes(() => window.OpenProject(foreignFile)));
+			using (FileStream stream = File.Create(foreignFile)) {
+				new BinaryFormatter().Serialize(stream, new System.Collections.Generic.List<string> { "Elwynn" });
+			}
+			Assert.Equal(1, CloseMessageBoxes(() => window.OpenProject(foreignFile)));
 			
 			string textFile = Path.Combine(folder, "notes.txt");
 			File.WriteAllText(textFile, "not a project");

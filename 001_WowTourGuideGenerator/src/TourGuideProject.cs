@@ -105,12 +105,12 @@ namespace WowTourGuideGenerator
             if (indexMoved > 1)
             {
                 this.guides[indexMoved - 2].NextGuide = this.guides[indexMoved - 1].GuideDescription;
+                this.guides[indexMoved - 2].CompileGuide();
             }
 
             if (indexMoved < this.guides.Count - 1)
             {
                 this.guides[indexMoved].NextGuide = this.guides[indexMoved + 1].GuideDescription;
-                this.guides[indexMoved + 1].CompileGuide();
             }
             if (indexMoved < this.guides.Count - 2)
             {
@@ -121,6 +121,10 @@ namespace WowTourGuideGenerator
             // list.
             this.guides[this.guides.Count - 1].NextGuide = string.Empty;
 
+            if (indexMoved < this.guides.Count - 1)
+            {
+                this.guides[indexMoved + 1].CompileGuide();
+            }
             this.guides[indexMoved].CompileGuide();
         }
 

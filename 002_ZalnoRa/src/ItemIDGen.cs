@@ -116,10 +116,12 @@ namespace ZalnoRa
 			//xoa bo header
 			String beginStr = "var _ = g_items;";
 			int pivot = rawPage.IndexOf(beginStr) + beginStr.Length;
+			if (pivot < beginStr.Length) return "";//a page without the list adds nothing
 			
 			//xoa bo footer
 			String endStr = "hiddenCols:";
 			int hiddenColsPos = rawPage.IndexOf(endStr,pivot);
+			if (hiddenColsPos < 0) return "";
 			
 			string rawData = rawPage.Substring(pivot, hiddenColsPos - pivot);
 			

@@ -114,10 +114,12 @@ namespace ZalnoRa
 			//xoa bo header
 			String beginStr = "({template: 'quest', id: 'quests', data:";
 			int pivot = rawPage.IndexOf(beginStr) + beginStr.Length;
+			if (pivot < beginStr.Length) return "";//a page without the list adds nothing
 			
 			//xoa bo footer
 			String endStr = "//]]></script>";
 			int hiddenColsPos = rawPage.IndexOf(endStr,pivot);
+			if (hiddenColsPos < 0) return "";
 			
 			string rawData = rawPage.Substring(pivot, hiddenColsPos - pivot);
 			

@@ -41,12 +41,12 @@ namespace ZalnoRa
 		}
 
 		/// <summary>
-		/// Only lets types from the framework and the project assemblies be read back.
+		/// Only lets types from the project assemblies, and the framework's lists of them, be read back.
 		/// </summary>
 		private sealed class ProjectBinder : SerializationBinder {
 			public override Type BindToType(string assemblyName, string typeName) {
 				string shortName = new AssemblyName(assemblyName).Name;
-				if (shortName == "mscorlib" || shortName == "System" || shortName == "System.Drawing"
+				if ((shortName == "mscorlib" && typeName.StartsWith("System.Collections.Generic.List`1[[WowTourGuideGenerator."))
 				    || shortName == typeof(WowTourGuideGenerator.TourGuideProject).Assembly.GetName().Name
 				    || shortName == typeof(Serializer).Assembly.GetName().Name)
 					return null;
