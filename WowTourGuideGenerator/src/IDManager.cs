@@ -25,10 +25,10 @@ namespace WowTourGuideGenerator
 
             string id;
             string name;
-            foreach (string match in nameList)
+            foreach (string line in nameList)
             {
-                id = match.Substring(0, match.IndexOf("[]"));
-                name = match.Substring(match.IndexOf("[]")+2);
+                id = line.Substring(0, line.IndexOf("[]"));
+                name = line.Substring(line.IndexOf("[]")+2);
                 objectList.Add(new WowObject(name, id));
             }
         }

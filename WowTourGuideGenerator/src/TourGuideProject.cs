@@ -40,8 +40,8 @@ namespace WowTourGuideGenerator
         /// </summary>
         public void Export(string path)
         {
-            int lastBackslashIndex = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-            string directoryOnlyPath = path.Substring(lastBackslashIndex + 1);
+            int lastSeparatorIndex = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            string directoryOnlyPath = path.Substring(lastSeparatorIndex + 1);
             StringBuilder tocFile = new StringBuilder();
             
             foreach (TourGuide_MiniGuide guide in this.guides)

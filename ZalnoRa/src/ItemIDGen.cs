@@ -14,7 +14,7 @@ namespace ZalnoRa
 		static int PAGES_MAX = 134;
 		string URLPrefix;
 		int page;
-		string questIDList;
+		string itemIDList;
 		Dictionary<String, String> itemIDDict;
 		string[] URLSources;
 		
@@ -28,7 +28,7 @@ namespace ZalnoRa
 			URLSources = File.ReadAllLines("itemsources.txt");//itemsources.txt định nghĩa tất cả URL raw cần xử lý
 			
 			
-			questIDList = GetQuestIDList();
+			itemIDList = GetItemIDList();
 			
 			List<int> keys = new List<int>();
 			foreach (var kvp in itemIDDict)
@@ -71,7 +71,7 @@ namespace ZalnoRa
 		}//end GetItemIDDict
 		
 		
-		private string GetQuestIDList()
+		private string GetItemIDList()
 		{
 			for (int sourceIndex = 0; sourceIndex < URLSources.Length ; sourceIndex++) {
 				
@@ -94,11 +94,11 @@ namespace ZalnoRa
 			
 			
 			return sb.ToString();
-		}//end GetQuestIDList
+		}//end GetItemIDList
 		
 		
-		private void ProcessPage(int pageNum) {
-			string rawPage = GetPage(URLSources[pageNum]);
+		private void ProcessPage(int sourceIndex) {
+			string rawPage = GetPage(URLSources[sourceIndex]);
 			
 			string parsedPage = ParsePage(rawPage);
 		}
@@ -133,13 +133,13 @@ namespace ZalnoRa
 			String nameDelim1 = "name_enus:'";
 			String nameDelim2 = "',";
 			
-			int questCount = NumOfOccurences(rawData,nameDelim1);
+			int itemCount = NumOfOccurences(rawData,nameDelim1);
 			
 			int searchPivot = 0;
 			int i = 0;
 			
 			
-			for (; i < questCount; i++) {
+			for (; i < itemCount; i++) {
 				String parsedStr = GetStringBetween(rawData,nameDelim1,nameDelim2,searchPivot,out searchPivot);
 				parsedStr = parsedStr.Replace("&amp;#39;","'");
 				parsedStr = parsedStr.Replace("\\","");
@@ -154,7 +154,7 @@ namespace ZalnoRa
 			searchPivot = 0;
 			i = 0;
 			
-			for (; i < questCount; i++) {
+			for (; i < itemCount; i++) {
 				String parsedStr = GetStringBetween(rawData,idDelim1,idDelim2,searchPivot,out searchPivot);
 				IDList.Add(parsedStr);
 				searchPivot++;
@@ -162,7 +162,7 @@ namespace ZalnoRa
 			
 			
 			//Dua id-name vao dictionary
-			for (i = 0; i < questCount; i++) {
+			for (i = 0; i < itemCount; i++) {
 				string val;
 				if (!itemIDDict.TryGetValue(IDList[i], out val))
 				    itemIDDict.Add(IDList[i], nameList[i]);

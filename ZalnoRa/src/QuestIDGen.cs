@@ -20,7 +20,7 @@ namespace ZalnoRa
 		public QuestIDGen()
 		{ 
 			
-			questIDDict = GetquestIDDict();
+			questIDDict = GetQuestIDDict();
 			
 			http = new HttpSessionHelper();
 			page = 1;
@@ -46,7 +46,7 @@ namespace ZalnoRa
 			File.WriteAllText("wowquests-sorted.txt",sb.ToString());
 		}
 		
-		private Dictionary<string, string> GetquestIDDict()
+		private Dictionary<string, string> GetQuestIDDict()
 		{
 			//Dictionary định nghĩa ID nhiệm vụ và tên nhiệm vụ - id key, name val
 			Dictionary<string, string> questIDDict = new Dictionary<string, string>();
@@ -66,7 +66,7 @@ namespace ZalnoRa
 			
 			
 			return questIDDict;
-		}//end GetquestIDDict
+		}//end GetQuestIDDict
 		
 		
 		private string GetQuestIDList()
@@ -95,8 +95,8 @@ namespace ZalnoRa
 		}//end GetQuestIDList
 		
 		
-		private void ProcessPage(int pageNum) {
-			string rawPage = GetPage(URLSources[pageNum]);
+		private void ProcessPage(int sourceIndex) {
+			string rawPage = GetPage(URLSources[sourceIndex]);
 			
 			string parsedPage = ParsePage(rawPage);
 		}
@@ -118,10 +118,10 @@ namespace ZalnoRa
 			
 			//xoa bo footer
 			String endStr = "//]]></script>";
-			int hiddenColsPos = rawPage.IndexOf(endStr,pivot);
-			if (hiddenColsPos < 0) return "";
+			int endStrPos = rawPage.IndexOf(endStr,pivot);
+			if (endStrPos < 0) return "";
 			
-			string rawData = rawPage.Substring(pivot, hiddenColsPos - pivot);
+			string rawData = rawPage.Substring(pivot, endStrPos - pivot);
 			
 			//-> khong parse duoc link -> da sua bang lenh co str nhu sau
 			rawData = rawData.Replace("a href=","");//remove all windowshtml style tag
