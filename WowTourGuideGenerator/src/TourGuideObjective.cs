@@ -247,7 +247,7 @@ namespace WowTourGuideGenerator
             }
             if (questEnabled)
             {
-                questNumberString = " |QID|" + questID.ToString() + "|";
+                questNumberString = " |QID|" + questID + "|";
             }
             if (optionalObjective)
             {

@@ -20,10 +20,9 @@ namespace ZalnoRa
 			
 			objectList = new List<WowObject>();
 			
-			string line,objName,objID;
+			string objName,objID;
 			
-			foreach(string str in nameList) {
-				line = str;
+			foreach(string line in nameList) {
 				objID = line.Substring(0,line.IndexOf("[]"));
 				objName = line.Substring(line.IndexOf("[]")+2);
 				objectList.Add(new WowObject(objName,objID));

@@ -55,10 +55,9 @@ namespace ZalnoRa
 			
 			//load cac cap ten-id tu file "items.txt" co san
 			string[] lines = File.ReadAllLines("items.txt");
-			string line, key, value;
-			foreach(string str in lines)
+			string key, value;
+			foreach(string line in lines)
 			{
-				line = str;
 				key = line.Substring(0,line.IndexOf("[]"));
 				value = line.Substring(line.IndexOf("[]")+2);
 				
@@ -83,12 +82,7 @@ namespace ZalnoRa
             
 			foreach (KeyValuePair<string, string> kvp in itemIDDict)
 			{
-					string key = kvp.Key;
-				    string val = kvp.Value;
-				    
-				    string line = key + "[]" + val + "\n";
-				    
-				    sb.Append(line);
+				sb.Append(kvp.Key + "[]" + kvp.Value + "\n");
 			    
 			}//end foreach
 			
@@ -100,7 +94,7 @@ namespace ZalnoRa
 		private void ProcessPage(int sourceIndex) {
 			string rawPage = GetPage(URLSources[sourceIndex]);
 			
-			string parsedPage = ParsePage(rawPage);
+			ParsePage(rawPage);
 		}
 		
 		private string GetPage(string URL) {

@@ -53,10 +53,9 @@ namespace ZalnoRa
 			
 			//load cac cap ten-id tu file "wowquests-sorted.txt" co san
 			string[] lines = File.ReadAllLines("wowquests-sorted.txt");
-			string line, key, value;
-			foreach(string str in lines)
+			string key, value;
+			foreach(string line in lines)
 			{
-				line = str;
 				key = line.Substring(0,line.IndexOf("[]"));
 				value = line.Substring(line.IndexOf("[]")+2);
 				
@@ -81,12 +80,7 @@ namespace ZalnoRa
             
 			foreach (KeyValuePair<string, string> kvp in questIDDict)
 			{
-					string key = kvp.Key;
-				    string val = kvp.Value;
-				    
-				    string line = key + "[]" + val + "\n";
-				    
-				    sb.Append(line);
+				sb.Append(kvp.Key + "[]" + kvp.Value + "\n");
 			    
 			}//end foreach
 			
@@ -98,7 +92,7 @@ namespace ZalnoRa
 		private void ProcessPage(int sourceIndex) {
 			string rawPage = GetPage(URLSources[sourceIndex]);
 			
-			string parsedPage = ParsePage(rawPage);
+			ParsePage(rawPage);
 		}
 		
 		private string GetPage(string URL) {
